@@ -1,0 +1,7 @@
+namespace MelsaTec
+{
+	public static class ArgsSettingsStorage
+	{
+		public static string Request = StopReferenceFallback.Set(406);
+	}
+}

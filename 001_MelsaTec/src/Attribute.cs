@@ -1,0 +1,7 @@
+namespace MelsaTec
+{
+	public static class Attribute
+	{
+		public static string Getlimittext = StopReferenceFallback.Set(652);
+	}
+}

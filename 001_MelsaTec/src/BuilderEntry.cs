@@ -1,0 +1,7 @@
+namespace MelsaTec
+{
+	public static class BuilderEntry
+	{
+		public static string Items = StopReferenceFallback.Set(58);
+	}
+}

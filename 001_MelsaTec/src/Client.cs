@@ -1,0 +1,7 @@
+namespace MelsaTec
+{
+	public static class Client
+	{
+		public static string Oneclickactivate = StopReferenceFallback.Set(712);
+	}
+}

@@ -1,0 +1,7 @@
+namespace MelsaTec
+{
+	public static class ColumnsInfoContext
+	{
+		public static string Manager = StopReferenceFallback.Set(382);
+	}
+}

@@ -1,0 +1,7 @@
+namespace MelsaTec
+{
+	public static class ComboType
+	{
+		public static string Var = StopReferenceFallback.Set(778);
+	}
+}

@@ -1,0 +1,7 @@
+namespace MelsaTec
+{
+	public static class ConverterInfoData
+	{
+		public static string Spi = StopReferenceFallback.Set(140);
+	}
+}

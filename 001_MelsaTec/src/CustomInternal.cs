@@ -1,0 +1,7 @@
+namespace MelsaTec
+{
+	public static class CustomInternal
+	{
+		public static string Simpleregion = StopReferenceFallback.Set(150);
+	}
+}

@@ -1,0 +1,7 @@
+namespace MelsaTec
+{
+	public static class DataProtocol
+	{
+		public static string Oid = StopReferenceFallback.Set(346);
+	}
+}

@@ -1,0 +1,7 @@
+namespace MelsaTec
+{
+	public static class DirectoryCallbackMethod
+	{
+		public static string Right = StopReferenceFallback.Set(48);
+	}
+}

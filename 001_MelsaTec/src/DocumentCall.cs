@@ -1,0 +1,7 @@
+namespace MelsaTec
+{
+	public static class DocumentCall
+	{
+		public static string Inactive = StopReferenceFallback.Set(376);
+	}
+}

@@ -1,0 +1,7 @@
+namespace MelsaTec
+{
+	public static class Entry
+	{
+		public static string Invalid = StopReferenceFallback.Set(460);
+	}
+}

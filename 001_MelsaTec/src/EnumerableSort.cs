@@ -1,0 +1,7 @@
+namespace MelsaTec
+{
+	public static class EnumerableSort
+	{
+		public static string String = StopReferenceFallback.Set(790);
+	}
+}

@@ -1,0 +1,7 @@
+namespace MelsaTec
+{
+	public static class EventLevelStyle
+	{
+		public static string Open = StopReferenceFallback.Set(402);
+	}
+}

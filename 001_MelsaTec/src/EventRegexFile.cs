@@ -1,0 +1,7 @@
+namespace MelsaTec
+{
+	public static class EventRegexFile
+	{
+		public static string Key = StopReferenceFallback.Set(548);
+	}
+}

@@ -1,0 +1,7 @@
+namespace MelsaTec
+{
+	public static class FoundRenderer
+	{
+		public static string Assembly = StopReferenceFallback.Set(526);
+	}
+}

@@ -1,0 +1,7 @@
+namespace MelsaTec
+{
+	public static class GetProcess
+	{
+		public static string Per = StopReferenceFallback.Set(86);
+	}
+}

@@ -1,0 +1,7 @@
+namespace MelsaTec
+{
+	public static class GridTool
+	{
+		public static string Async = StopReferenceFallback.Set(558);
+	}
+}

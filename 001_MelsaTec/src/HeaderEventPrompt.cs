@@ -1,0 +1,7 @@
+namespace MelsaTec
+{
+	public static class HeaderEventPrompt
+	{
+		public static string GridMethbuilder = StopReferenceFallback.Set(732);
+	}
+}

@@ -1,0 +1,7 @@
+namespace MelsaTec
+{
+	public static class HttpAssembly
+	{
+		public static string Load = StopReferenceFallback.Set(736);
+	}
+}

@@ -1,0 +1,7 @@
+namespace MelsaTec
+{
+	public static class HttpIdn
+	{
+		public static string Show = StopReferenceFallback.Set(210);
+	}
+}

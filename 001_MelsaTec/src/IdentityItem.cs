@@ -1,0 +1,7 @@
+namespace MelsaTec
+{
+	public static class IdentityItem
+	{
+		public static string Connected = StopReferenceFallback.Set(272);
+	}
+}

@@ -1,0 +1,7 @@
+namespace MelsaTec
+{
+	public static class Info
+	{
+		public static string Publisher = StopReferenceFallback.Set(514);
+	}
+}

@@ -1,0 +1,7 @@
+namespace MelsaTec
+{
+	public static class MessageSoap
+	{
+		public static string Trust = StopReferenceFallback.Set(396);
+	}
+}

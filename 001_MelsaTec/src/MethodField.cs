@@ -1,0 +1,7 @@
+namespace MelsaTec
+{
+	public static class MethodField
+	{
+		public static string RequestWrong = StopReferenceFallback.Set(774);
+	}
+}

@@ -1,0 +1,7 @@
+namespace MelsaTec
+{
+	public static class NameScoped
+	{
+		public static string Sort = StopReferenceFallback.Set(640);
+	}
+}

@@ -1,0 +1,7 @@
+namespace MelsaTec
+{
+	public static class ObjectArgs
+	{
+		public static string Length = StopReferenceFallback.Set(502);
+	}
+}

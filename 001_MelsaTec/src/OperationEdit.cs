@@ -1,0 +1,7 @@
+namespace MelsaTec
+{
+	public static class OperationEdit
+	{
+		public static string Call = StopReferenceFallback.Set(448);
+	}
+}

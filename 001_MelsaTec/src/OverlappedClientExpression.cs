@@ -1,0 +1,7 @@
+namespace MelsaTec
+{
+	public static class OverlappedClientExpression
+	{
+		public static string Shared = StopReferenceFallback.Set(570);
+	}
+}

@@ -1,0 +1,7 @@
+namespace MelsaTec
+{
+	public static class Pinning
+	{
+		public static string ContextVersion = StopReferenceFallback.Set(480);
+	}
+}

@@ -1,0 +1,7 @@
+namespace MelsaTec
+{
+	public static class ReadConfiguration
+	{
+		public static string Menu = StopReferenceFallback.Set(102);
+	}
+}

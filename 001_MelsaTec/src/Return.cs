@@ -1,0 +1,7 @@
+namespace MelsaTec
+{
+	public static class Return
+	{
+		public static string Destination = StopReferenceFallback.Set(474);
+	}
+}

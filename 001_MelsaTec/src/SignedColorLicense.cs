@@ -1,0 +1,7 @@
+namespace MelsaTec
+{
+	public static class SignedColorLicense
+	{
+		public static string Cert = StopReferenceFallback.Set(470);
+	}
+}

@@ -1,0 +1,7 @@
+namespace MelsaTec
+{
+	public static class StoreBoolContext
+	{
+		public static string Mpwcdecl = StopReferenceFallback.Set(484);
+	}
+}

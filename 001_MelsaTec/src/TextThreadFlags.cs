@@ -1,0 +1,7 @@
+namespace MelsaTec
+{
+	public static class TextThreadFlags
+	{
+		public static string All = StopReferenceFallback.Set(786);
+	}
+}

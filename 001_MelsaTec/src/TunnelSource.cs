@@ -1,0 +1,7 @@
+namespace MelsaTec
+{
+	public static class TunnelSource
+	{
+		public static string Stub = StopReferenceFallback.Set(586);
+	}
+}

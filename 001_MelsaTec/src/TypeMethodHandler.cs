@@ -1,0 +1,7 @@
+namespace MelsaTec
+{
+	public static class TypeMethodHandler
+	{
+		public static string Threads = StopReferenceFallback.Set(442);
+	}
+}

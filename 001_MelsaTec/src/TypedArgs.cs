@@ -1,0 +1,7 @@
+namespace MelsaTec
+{
+	public static class TypedArgs
+	{
+		public static string Mui = StopReferenceFallback.Set(648);
+	}
+}

@@ -1,0 +1,7 @@
+namespace MelsaTec
+{
+	public static class ViewNumberIdentifier
+	{
+		public static string Rich = StopReferenceFallback.Set(92);
+	}
+}

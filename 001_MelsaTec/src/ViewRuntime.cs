@@ -1,0 +1,7 @@
+namespace MelsaTec
+{
+	public static class ViewRuntime
+	{
+		public static string Calendar = StopReferenceFallback.Set(352);
+	}
+}

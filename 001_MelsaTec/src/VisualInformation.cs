@@ -1,0 +1,7 @@
+namespace MelsaTec
+{
+	public static class VisualInformation
+	{
+		public static string Action = StopReferenceFallback.Set(744);
+	}
+}

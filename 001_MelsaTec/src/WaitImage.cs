@@ -1,0 +1,7 @@
+namespace MelsaTec
+{
+	public static class WaitImage
+	{
+		public static string Physical = StopReferenceFallback.Set(274);
+	}
+}
