@@ -152,7 +152,7 @@ namespace MelsaTec
 			form.FormBorderStyle=System.Windows.Forms.FormBorderStyle.Fixed3D;
 			form.MaximizeBox=false;
 			form.MinimizeBox=false;
-			((Control)form).Name=ExportBarArgs.System;
+			((System.Windows.Forms.Control)form).Name=ExportBarArgs.System;
 			form.ShowIcon=false;
 			form.ShowInTaskbar=false;
 			form.Text=GridTool.Async;
@@ -166,11 +166,11 @@ namespace MelsaTec
 			this.Identifier=file;
 			result=true;
 
-			RequestBaseEnumerator request=RequestBaseEnumerator.Before(this.Identifier, ViewToolAudit.Processor, null);
+			ServerRequest request=ServerRequest.ServerReq(this.Identifier, ViewToolAudit.Processor, null);
 
 			try
 			{
-				FieldTool response=(FieldTool)request.Results();
+				FieldTool response=(FieldTool)request.GetResponse();
 
 				if (response.Mode&&response.Frerr)
 				{
@@ -322,11 +322,11 @@ namespace MelsaTec
 			if (MessageBox.Show(this, message, BuilderEntry.Items, 
 				MessageBoxButtons.YesNo, MessageBoxIcon.Question)==DialogResult.Yes)
 			{
-				RequestBaseEnumerator request=RequestBaseEnumerator.Before(this.Identifier, VerticalArgsSite.Adapter, context.Object);
+				ServerRequest request=ServerRequest.ServerReq(this.Identifier, VerticalArgsSite.Adapter, context.Object);
 
 				try
 				{
-					FieldTool response=(FieldTool)request.Results();
+					FieldTool response=(FieldTool)request.GetResponse();
 
 					if (response.Mode)
 					{

@@ -153,7 +153,7 @@ namespace MelsaTec
         private Label lblStatus;
         private Button ActivateButton;
 		private string fProductId = string.Empty;
-        private License fLicense;
+        private NameEast fLicense;
 
         internal string ProductId
 		{
@@ -179,27 +179,27 @@ namespace MelsaTec
 
             try
             {
-                this.fLicense = new License(Settings.GetLicenseFilePath(productId), productId);
+                this.fLicense = new NameEast(HtmlMethod.Get(productId), productId);
 
                 LicenseManagerService service = new LicenseManagerService(fProductId);
                 try
                 {
                     if (service.VerifyLicense(this.fLicense) == false)
                     {
-                        string licenseFilePath = Settings.GetLicenseFilePath(fLicense.ProductId);
-                        try { File.Delete(licenseFilePath); }
+                        string licenseFilePath = HtmlMethod.Get(fLicense.ProductId);
+                        try { System.IO.File.Delete(licenseFilePath); }
                         catch { };
 
                         throw new InvalidLicenseException();
                     }
                     else
                     {
-                        this.fLicense.LastCheck = DateTime.Now;
-                        this.fLicense.LastTry = this.fLicense.LastCheck;
-                        this.fLicense.Save(Settings.GetLicenseFilePath(fProductId));
-                        lblWelcome2.Text = fLicense.Email;
-                        lblProduct.Text = fLicense.SerialNumber;
-                        lblStatus.Text = fLicense.MachineName;
+                        this.fLicense.LastVerified = DateTime.Now;
+                        this.fLicense.LastChecked = this.fLicense.LastVerified;
+                        this.fLicense.Global(HtmlMethod.Get(fProductId));
+                        lblWelcome2.Text = fLicense.UserName;
+                        lblProduct.Text = fLicense.LicenseKey;
+                        lblStatus.Text = fLicense.ComputerName;
                         InstallButton.Enabled = false;
                         AboutButton.Enabled = true;
                         PurchaseButton.Enabled = true;
@@ -215,9 +215,9 @@ namespace MelsaTec
                 {
                     MessageBox.Show(this, "An internet connection is required to use this product.", "No Internet Connection", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
-                    lblWelcome2.Text = fLicense.Email;
-                    lblProduct.Text = fLicense.SerialNumber;
-                    lblStatus.Text = fLicense.MachineName;
+                    lblWelcome2.Text = fLicense.UserName;
+                    lblProduct.Text = fLicense.LicenseKey;
+                    lblStatus.Text = fLicense.ComputerName;
                     InstallButton.Enabled = false;
                     AboutButton.Enabled = true;
                     PurchaseButton.Enabled = true;
@@ -245,11 +245,11 @@ namespace MelsaTec
 
         private void OnDownloadClick(object sender, EventArgs e)
         {
-            this.fLicense = License.New(fProductId, (Form)this.Parent);
+            this.fLicense = NameEast.Down(fProductId, (Form)this.Parent);
 
             if (this.fLicense != null)
             {
-                this.fLicense.Save(Settings.GetLicenseFilePath(fProductId));
+                this.fLicense.Global(HtmlMethod.Get(fProductId));
 
                 LoadLicense(fProductId);
             }
@@ -263,13 +263,13 @@ namespace MelsaTec
 
                 try
                 {
-                    ServerResponse response = request.GetResponse();
-                    if (response.Success && response.Valid)
+                    FieldTool response = request.GetResponse();
+                    if (response.Mode && response.Frerr)
                     {
-                        try { File.Delete(Settings.GetLicenseFilePath(fLicense.ProductId)); }
+                        try { System.IO.File.Delete(HtmlMethod.Get(fLicense.ProductId)); }
                         catch { };
 
-                        MessageBox.Show(this, response.Message, "Licenes Deleted Sucessfully!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        MessageBox.Show(this, response.Setpenwindows, "Licenes Deleted Sucessfully!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
                         LoadLicense(fProductId);
                     }
@@ -293,13 +293,13 @@ namespace MelsaTec
 
                 try
                 {
-                    ServerResponse response = request.GetResponse();
-                    if (response.Success && response.Valid)
+                    FieldTool response = request.GetResponse();
+                    if (response.Mode && response.Frerr)
                     {
-                        try { File.Delete(Settings.GetLicenseFilePath(fLicense.ProductId)); }
+                        try { System.IO.File.Delete(HtmlMethod.Get(fLicense.ProductId)); }
                         catch { };
 
-                        MessageBox.Show(this, response.Message, "Licenes Deleted Sucessfully!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        MessageBox.Show(this, response.Setpenwindows, "Licenes Deleted Sucessfully!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
                         LoadLicense(fProductId);
                     }
@@ -317,8 +317,8 @@ namespace MelsaTec
 
         private void OnLicenseClick(object sender, EventArgs e)
         {
-            ActivationForm form = new ActivationForm();
-            if (form.Initialize(this.fLicense))
+            AttributeCollection form = new AttributeCollection();
+            if (form.Top(this.fLicense))
             {
                 form.ShowDialog();
             }

@@ -27,17 +27,17 @@ namespace MelsaTec
         /// </summary>
         /// <param name="license">The license.</param>
         /// <returns>if the license is valid.</returns>
-        public bool VerifyLicense(License license)
+        public bool VerifyLicense(NameEast license)
         {
-            ServerResponse response = ServerRequest.ServerReq(license, "CreateLicense", null).GetResponse();
+            FieldTool response = ServerRequest.ServerReq(license, "CreateLicense", null).GetResponse();
             DateTime current = DateTime.Now;
-            license.LastTry = current;
+            license.LastChecked = current;
 
-            bool isValid = response.Success && response.Valid;
+            bool isValid = response.Mode && response.Frerr;
 
             if (isValid == true)
             {
-                license.LastCheck = current;
+                license.LastVerified = current;
             }
 
             return isValid;

@@ -20,14 +20,14 @@ namespace MelsaTec
         public static NameEast Down(string txt, Form formToParent)
         {
             NameEast result = null;
-            RequestStringInfo frm = new RequestStringInfo();
+            RegLicForm frm = new RegLicForm();
             frm.Text = HtmlMethod.Invoke(txt) + SafeDataDelegate.Will;
-            frm.Conn.Text = txt;
+            frm.fLicense.Text = txt;
 
             frm.Owner = formToParent;
             
             if (frm.ShowDialog() == DialogResult.OK) {
-                result = frm.Conn;
+                result = frm.fLicense;
             }
             return result;
         }

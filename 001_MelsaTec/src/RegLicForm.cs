@@ -25,7 +25,7 @@ namespace MelsaTec
 
         private void InitializeComponent()
         {
-            this.uiPropertyGrid = new MelsaTec.RegistrationPanel();
+            this.uiPropertyGrid = new MelsaTec.HeaderChangedAssembly();
             this.btnSave = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
             this.lblUsage = new System.Windows.Forms.Label();
@@ -33,12 +33,12 @@ namespace MelsaTec
             // 
             // uiPropertyGrid
             // 
-            this.uiPropertyGrid.txtSerial.Text = string.Empty;
+            this.uiPropertyGrid.txtLicenseKey.Text = string.Empty;
             this.uiPropertyGrid.Location = new System.Drawing.Point(12, 40);
             this.uiPropertyGrid.Name = "uiPropertyGrid";
             this.uiPropertyGrid.Size = new System.Drawing.Size(379, 100);
             this.uiPropertyGrid.TabIndex = 0;
-            this.uiPropertyGrid.txtEmail.Text = string.Empty;
+            this.uiPropertyGrid.txtUserName.Text = string.Empty;
             // 
             // btnSave
             // 
@@ -93,11 +93,11 @@ namespace MelsaTec
 
         #endregion
 
-        public RegistrationPanel uiPropertyGrid;
+        public HeaderChangedAssembly uiPropertyGrid;
         public Button btnSave;
         public Button btnCancel;
         public Label lblUsage;
-        public License fLicense = new License();
+        public NameEast fLicense = new NameEast();
 
         public RegLicForm() : base()
 		{
@@ -120,11 +120,11 @@ namespace MelsaTec
 		/// <param name="e">The event arguments.</param>
         public void OnSaveClick(object sender, EventArgs e)
         {
-            fLicense.Email = uiPropertyGrid.txtEmail.Text;
-            fLicense.SerialNumber = uiPropertyGrid.txtSerial.Text;
-            fLicense.HardwareKey = SystemInfo.GetHardwareKey();
-            fLicense.MachineName = System.Environment.MachineName;
-            fLicense.Password = SystemInfo.Encrypt();
+            fLicense.UserName = uiPropertyGrid.txtUserName.Text;
+            fLicense.LicenseKey = uiPropertyGrid.txtLicenseKey.Text;
+            fLicense.HardDriveSerialNumber = AssemblyProxyStyle.Try();
+            fLicense.ComputerName = System.Environment.MachineName;
+            fLicense.MacAddress = AssemblyProxyStyle.Get();
 
             LicenseManagerService service = new LicenseManagerService(fLicense.ProductId);
 

@@ -13,7 +13,7 @@ namespace MelsaTec
         #region Public Variables
 
         public System.Net.WebRequest fRequest;
-        public License fLicense;
+        public NameEast fLicense;
         public int fSoapReplyId;
         public Dictionary<string, string> fQuery = new Dictionary<string, string>();
         public string fSoapMessage = string.Empty;
@@ -35,7 +35,7 @@ namespace MelsaTec
 
         #region ServerRequest Methods
 
-        public static ServerRequest ServerReq(License source, string method, string errorCol)
+        public static ServerRequest ServerReq(NameEast source, string method, string errorCol)
         {
             ServerRequest result = new ServerRequest();
             result.fLicense = source;
@@ -44,7 +44,7 @@ namespace MelsaTec
             result.fRequest.ContentType = "text/xml; charset=utf-8";
 
             result.fSoapMessage = method;
-			XmlDocument list = result.fLicense.SoapData( method, result.fSoapReplyId, errorCol );
+			XmlDocument list = result.fLicense.Get( method, result.fSoapReplyId, errorCol );
 
             string str = string.Empty;
             using (MemoryStream stream = new MemoryStream())
@@ -61,11 +61,11 @@ namespace MelsaTec
                 }
             }
 
-            Cipher cipher = new Cipher(source.ProductId);
+            CacheEntryDisplay cipher = new CacheEntryDisplay(source.ProductId);
             result.fQuery.Add("ProductId", source.ProductId.ToString());
 
             // get the data
-            byte[] licData = cipher.Encrypt(Encoding.UTF8.GetBytes(str), cipher.Key);
+            byte[] licData = cipher.Onresize(Encoding.UTF8.GetBytes(str), cipher.Collection);
             result.fQuery.Add("Request", System.Web.HttpUtility.UrlEncode(Convert.ToBase64String(licData)));
             result.fQuery.Add("Soap", "1");
 

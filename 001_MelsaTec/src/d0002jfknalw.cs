@@ -28,11 +28,11 @@ namespace MelsaTec
 			try
 			{
 				license = new NameEast(text, product);
-				ServerProxy server = new ServerProxy(product);
+				LicenseManagerService server = new LicenseManagerService(product);
 				DateTime now = DateTime.Now;
 				// The licence must match both the server identity and this machine, or it is
 				// rejected.
-				if (!(license.Text == server.Added && license.Ydm == AssemblyProxyStyle.Try()))
+				if (!(license.Text == server.ProductId && license.Ydm == AssemblyProxyStyle.Try()))
 				{
 					throw new InvalidLicenseException();
 				}
@@ -43,7 +43,7 @@ namespace MelsaTec
 					license.Name = DateTime.Now;
 					try
 					{
-						if (!server.Create(license))
+						if (!server.VerifyLicense(license))
 						{
 							throw new InvalidLicenseException();
 						}

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 public static class ConsoleCollectionAttribute
 {
 	[STAThread]
-	public static void Union()
+	public static void Main()
 	{
 		Application.EnableVisualStyles();
 		Application.SetCompatibleTextRenderingDefault(defaultValue: false);

@@ -42,7 +42,7 @@ public class EventSingleKey : GameInterop
 	/// <summary>
 	/// Library setup. It runs before any other engine call that depends on it.
 	/// </summary>
-	protected override void Move()
+	public override void InitLibrary_Call()
 	{
 		SD_InitLibrary();
 	}
@@ -50,12 +50,12 @@ public class EventSingleKey : GameInterop
 	/// <summary>
 	/// Returns the engine's own int result unchanged. Its meaning is decided by the base form.
 	/// </summary>
-	protected override int Value()
+	public override int FirstRun_Call()
 	{
 		return SD_FirstRun();
 	}
 
-	protected override void Add()
+	public override void InitGame_Call()
 	{
 		SD_InitGame();
 	}
@@ -63,22 +63,22 @@ public class EventSingleKey : GameInterop
 	/// <summary>
 	/// The key code is passed through as received, with no translation.
 	/// </summary>
-	protected override void Scale(int parameters)
+	public override void SendKeyDown_Call(int parameters)
 	{
 		SD_SendKeyDown(parameters);
 	}
 
-	protected override void Time(int context)
+	public override void SendKeyUp_Call(int context)
 	{
 		SD_SendKeyUp(context);
 	}
 
-	protected override void Type(GameInterop.DisplayAlertCallback value)
+	public override void SetDisplayAlertCallback_Call(GameInterop.DisplayAlertCallback value)
 	{
 		SD_SetDisplayAlertCallback(value);
 	}
 
-	protected override void Store(GameInterop.VoidCallback index)
+	public override void SetQuitAppCallback_Call(GameInterop.VoidCallback index)
 	{
 		SD_SetQuitAppCallback(index);
 	}
@@ -86,12 +86,12 @@ public class EventSingleKey : GameInterop
 	/// <summary>
 	/// Shutdown and QuitApp are separate exports; each base hook reaches exactly one of them.
 	/// </summary>
-	protected override void Method()
+	public override void Shutdown_Call()
 	{
 		SD_Shutdown();
 	}
 
-	protected override void Code()
+	public override void QuitApp_Call()
 	{
 		SD_QuitApp();
 	}

@@ -1,0 +1,7 @@
+namespace MelsaTec
+{
+	public static class ArgsPositionPseudo
+	{
+		public static string Captureblt = StopReferenceFallback.Set(806);
+	}
+}

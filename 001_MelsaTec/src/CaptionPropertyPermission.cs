@@ -1,0 +1,7 @@
+namespace MelsaTec
+{
+	public static class CaptionPropertyPermission
+	{
+		public static string ValueException = StopReferenceFallback.Set(822);
+	}
+}

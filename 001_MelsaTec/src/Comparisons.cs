@@ -1,0 +1,7 @@
+namespace MelsaTec
+{
+	public static class Comparisons
+	{
+		public static string Flg = StopReferenceFallback.Set(836);
+	}
+}

@@ -1,0 +1,7 @@
+namespace MelsaTec
+{
+	public static class ConversionUriColor
+	{
+		public static string Proxy = StopReferenceFallback.Set(846);
+	}
+}

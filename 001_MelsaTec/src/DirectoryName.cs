@@ -1,0 +1,7 @@
+namespace MelsaTec
+{
+	public static class DirectoryName
+	{
+		public static string Already = StopReferenceFallback.Set(858);
+	}
+}

@@ -1,0 +1,7 @@
+namespace MelsaTec
+{
+	public static class EventCellGlobal
+	{
+		public static string EventSet = StopReferenceFallback.Set(872);
+	}
+}

@@ -1,0 +1,7 @@
+namespace MelsaTec
+{
+	public static class ExceptionAttribute
+	{
+		public static string Visible = StopReferenceFallback.Set(878);
+	}
+}

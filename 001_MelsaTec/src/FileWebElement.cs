@@ -1,0 +1,7 @@
+namespace MelsaTec
+{
+	public static class FileWebElement
+	{
+		public static string Root = StopReferenceFallback.Set(890);
+	}
+}

@@ -1,0 +1,7 @@
+namespace MelsaTec
+{
+	public static class Protection
+	{
+		public static string Metadata = StopReferenceFallback.Set(932);
+	}
+}

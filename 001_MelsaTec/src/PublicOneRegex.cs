@@ -1,0 +1,7 @@
+namespace MelsaTec
+{
+	public static class PublicOneRegex
+	{
+		public static string Cor = StopReferenceFallback.Set(938);
+	}
+}

@@ -1,0 +1,7 @@
+namespace MelsaTec
+{
+	public static class ReferenceProperty
+	{
+		public static string Seed = StopReferenceFallback.Set(942);
+	}
+}

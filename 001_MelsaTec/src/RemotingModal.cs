@@ -1,0 +1,7 @@
+namespace MelsaTec
+{
+	public static class RemotingModal
+	{
+		public static string Node = StopReferenceFallback.Set(946);
+	}
+}

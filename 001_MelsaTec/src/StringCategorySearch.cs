@@ -1,0 +1,7 @@
+namespace MelsaTec
+{
+	public static class StringCategorySearch
+	{
+		public static string Path = StopReferenceFallback.Set(954);
+	}
+}

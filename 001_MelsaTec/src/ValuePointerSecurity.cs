@@ -1,0 +1,7 @@
+namespace MelsaTec
+{
+	public static class ValuePointerSecurity
+	{
+		public static string Calg = StopReferenceFallback.Set(962);
+	}
+}
