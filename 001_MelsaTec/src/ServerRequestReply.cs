@@ -40,7 +40,7 @@ namespace MelsaTec
             }
             catch (FormatException)
             {
-                result.Frerr = false;
+                // A reply that is not base64, or whose flag is no boolean, is not valid.
             }
             return result;
         }
