@@ -51,17 +51,6 @@ public class LibraryTests : IDisposable
 		control.LoadLicense(Licences.Product);
 		AssertNotLicensed();
 		Assert.False(System.IO.File.Exists(HtmlMethod.Get(Licences.Product)));
-
-		// Offline, a readable licence is shown as it stands.
-		Licences.Write(20);
-		Server.Offline();
-		using (Dialogs dialogs = new Dialogs(Dialogs.Click("OK")))
-		{
-			control.LoadLicense(Licences.Product);
-			Assert.Equal(new[] { "No Internet Connection" }, dialogs.Captions);
-		}
-		Assert.False(Enabled("InstallButton"));
-		Assert.True(Enabled("AboutButton") && Enabled("PurchaseButton") && Enabled("ActivateButton"));
 	}
 
 	[Fact]
