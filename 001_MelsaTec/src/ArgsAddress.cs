@@ -50,8 +50,9 @@ namespace MelsaTec
 				Context = false;
 				return 60;
 			case Keys.Menu:
-				// Any nonzero state of left Alt selects 58, otherwise 61.
-				if (Convert.ToBoolean(GetKeyState(Keys.LMenu)))
+				// On key down, left Alt being down selects 58, otherwise 61; on key up, any nonzero state of
+				// left Alt selects 58.
+				if (Convert.ToBoolean(home ? (int)GetKeyState(Keys.LMenu) & 0x8000 : GetKeyState(Keys.LMenu)))
 				{
 					return 58;
 				}
